@@ -11,6 +11,8 @@ public static class Program
 		var screen = scene.AddComponent<DefaultVersusModeAfterBattleScreen> ();
 		scene.AddComponent<InputTouchControllerBridge> ();
 		ads.timeToShowAdAfter = 2;
+		Application.companyName = "Example Games";
+		Application.identifier = "com.example.fighter";
 		screen.music = new AudioClip { name = "theme" };
 		screen.onLoadSound = new AudioClip { name = "fanfare" };
 		screen.cancelSound = new AudioClip { name = "cancel" };
@@ -27,7 +29,11 @@ public static class Program
 		for (int second = 0; second < 6; second++) {
 			MonoBehaviour.print (second + "s: " + string.Join (", ", watched.Where (g => g.activeSelf).Select (g => g.name)));
 			if (second == 1) policy.OnPrivacyButtonClicked ();
-			if (second == 2) policy.OnExitButtonClicked ();
+			if (second == 2) {
+				policy.OnExitButtonClicked ();
+				ads.MoreApps ();
+				ads.FeedBack ();
+			}
 			if (second == 3) new GameObject ("BattleGUI(Clone)");
 			if (second == 4) screen.OnShow ();
 			if (second == 5) VersusModeAfterBattleScreen.pressed = "Cancel";

@@ -69,9 +69,11 @@ public class AdNetworkMicroClip : GSSNetworkHandlerDelegate {
 
 	public void MoreApps()
 	{
+		Application.OpenURL ("market://search?q=pub:" + Application.companyName);
 	}
 	public void FeedBack()
 	{
+		Application.OpenURL ("market://details?id=" + Application.identifier);
 	}
 
 

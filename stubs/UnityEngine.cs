@@ -65,6 +65,11 @@ namespace UnityEngine
 	public record WaitForSeconds (float seconds);
 	public class AudioClip : Object { }
 	public struct Color { }
+	public static class Application
+	{
+		public static string companyName, identifier;
+		public static void OpenURL (string url) => MonoBehaviour.print ("open " + url);
+	}
 	public static class Time { public static float deltaTime, time; }
 	public static class Screen { public static int sleepTimeout; }
 	public static class SleepTimeout { public const int NeverSleep = -1; }

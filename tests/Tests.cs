@@ -38,6 +38,8 @@ public class Tests
 	[Fact]
 	public void AfterBattleScreenPlaysAndCancels () => Assert.Contains ("battle controls hidden\nsounds stopped\nmusic theme\nsound fanfare\n5s: privacy button\nsound cancel\nmain menu\n", log);
 	[Fact]
+	public void StoreButtonsOpenTheStorePages () => Assert.Contains ($"open market://search?q=pub:{Application.companyName}\nopen market://details?id={Application.identifier}\n", log);
+	[Fact]
 	public void SdkStartsOnceWithTheServersAnswer ()
 	{
 		File.WriteAllText (NetworkHandler.path = Path.GetTempFileName (), "answer");
