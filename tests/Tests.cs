@@ -61,7 +61,7 @@ public class Tests
 		}));
 	}
 	[Fact]
-	public void ObjectShownAgainVanishesAgain ()
+	public void ShowingTheObjectRestartsItsCountdown ()
 	{
 		var shown = new GameObject ("shown");
 		shown.AddComponent<Vanishing> ().show = true;
