@@ -34,7 +34,7 @@ public class AdNetworkMicroClip : GSSNetworkHandlerDelegate {
 		// through NetworkCallSuccess or NetworkCallFailure.
 		if (!TenlogixAds.tenlogixAdsSdk_initialized) {
 			Screen.sleepTimeout = SleepTimeout.NeverSleep; //Adding never timeout
-			NetworkHandler networkCall = new NetworkHandler (this);
+			new NetworkHandler (this);
 		}
 
 		MoPubAds.showAd (MoPubAds._interstitialOnSelectionId);
