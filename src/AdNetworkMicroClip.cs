@@ -52,7 +52,7 @@ public class AdNetworkMicroClip : GSSNetworkHandlerDelegate {
 			if (!adCheck) {
 				MoPubAds.showAd (MoPubAds._interstitialOnGpEndId);
 				adCheck = true;
-			} else if (adCheck) {
+			} else {
 				MoPubAds.showAd (MoPubAds._interstitialOnSelectionId);
 				adCheck = false;
 			}
